@@ -32,15 +32,10 @@ namespace EditorScript
 
             const string path = "editorscript.txt";
             JM_MobileSocialPlugins_WP8.WriteAllBytesToIsolatedStorage(Encoding.UTF8.GetBytes(text), path);
-            if (JM_MobileSocialPlugins_WP8.IsFileExist(path))
-            {
-                byte[] bytes = JM_MobileSocialPlugins_WP8.ReadAllBytesFromIsolatedStorage(path);
-                Console.WriteLine(bytes == null ? "Nothing was stored" : "Read back: " + Encoding.UTF8.GetString(bytes));
-            }
-            else
-            {
-                Console.WriteLine("Nothing was stored");
-            }
+            // Read back only where the file is there, and check for null, as a game would.
+            byte[] bytes = JM_MobileSocialPlugins_WP8.IsFileExist(path)
+                ? JM_MobileSocialPlugins_WP8.ReadAllBytesFromIsolatedStorage(path) : null;
+            Console.WriteLine(bytes == null ? "Nothing was stored" : "Read back: " + Encoding.UTF8.GetString(bytes));
 
             JM_MobileSocialPlugins_WP8.UpdateTileCountOnly(text.Length);
             Console.WriteLine("App version: " + JM_MobileSocialPlugins_WP8.GetCurAppVersion());
